@@ -245,11 +245,9 @@ namespace LightSwitchApplication
       internal sealed class CommandSetProperties
       {
         
-        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
         public static readonly Microsoft.LightSwitch.Details.Framework.Base.ApplicationCommand<LightSwitchApplication.Application, LightSwitchApplication.Application.DetailsClass>.Entry ShowEditableScheduleViewApptsGrid = new Microsoft.LightSwitch.Details.Framework.Base.ApplicationCommand<Application, DetailsClass>.Entry("ShowEditableScheduleViewApptsGrid", _ShowEditableScheduleViewApptsGrid_Stub, _ShowEditableScheduleViewApptsGrid_CreateExecutableObject);
         
-        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
         public static readonly Microsoft.LightSwitch.Details.Framework.Base.ApplicationCommand<LightSwitchApplication.Application, LightSwitchApplication.Application.DetailsClass>.Entry ShowEditableScheduleViewApptsGrid1 = new Microsoft.LightSwitch.Details.Framework.Base.ApplicationCommand<Application, DetailsClass>.Entry("ShowEditableScheduleViewApptsGrid1", _ShowEditableScheduleViewApptsGrid1_Stub, _ShowEditableScheduleViewApptsGrid1_CreateExecutableObject);
         
@@ -292,7 +290,6 @@ namespace LightSwitchApplication
       internal sealed class MethodSetProperties
       {
         
-        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.LightSwitch.BuildTasks.CodeGen", "10.0.0.0")]
         public static readonly Microsoft.LightSwitch.Details.Framework.ApplicationMethod<LightSwitchApplication.Application, LightSwitchApplication.Application.DetailsClass>.Entry ShowEditableScheduleViewApptsGrid = new Microsoft.LightSwitch.Details.Framework.ApplicationMethod<Application, DetailsClass>.Entry("ShowEditableScheduleViewApptsGrid", _ShowEditableScheduleViewApptsGrid_Stub, _ShowEditableScheduleViewApptsGrid_CanInvoke, _ShowEditableScheduleViewApptsGrid_InvokeMethod);
@@ -318,7 +315,6 @@ namespace LightSwitchApplication
           d.ShowScreen("LightSwitchApplication:EditableScheduleViewApptsGrid", () => EditableScheduleViewApptsGrid.CreateInstance(), args);
         }
         
-        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.LightSwitch.BuildTasks.CodeGen", "10.0.0.0")]
         public static readonly Microsoft.LightSwitch.Details.Framework.ApplicationMethod<LightSwitchApplication.Application, LightSwitchApplication.Application.DetailsClass>.Entry ShowEditableScheduleViewApptsGrid1 = new Microsoft.LightSwitch.Details.Framework.ApplicationMethod<Application, DetailsClass>.Entry("ShowEditableScheduleViewApptsGrid1", _ShowEditableScheduleViewApptsGrid1_Stub, _ShowEditableScheduleViewApptsGrid1_CanInvoke, _ShowEditableScheduleViewApptsGrid1_InvokeMethod);
