@@ -100,12 +100,12 @@ namespace Telerik.Windows.Controls
 
         public IEnumerable AppointmentsSource { get; set; }
 
-        public IEnumerable<ICategory> CategoriesSource { get; set; } = new ICategory[]
+        public IEnumerable<ICategory> CategoriesSource { get; } = new ICategory[]
         {
             new Category("Red Category"), new Category("Green Category"), new Category("Blue Category"), new Category("Yellow Category"),
         };
 
-        public IEnumerable<ITimeMarker> TimeMarkersSource { get; set; } = new ITimeMarker[]
+        public IEnumerable<ITimeMarker> TimeMarkersSource { get; } = new ITimeMarker[]
         {
             new TimeMarker("Free"), new TimeMarker("Tentative"), new TimeMarker("Busy"), new TimeMarker("Out Of Office"),
         };
@@ -260,7 +260,7 @@ namespace Telerik.Windows.Controls.ScheduleView.ICalendar
                 pattern = new RecurrencePattern { Rule = new Ical.Net.DataTypes.RecurrencePattern(recurrenceRule) };
                 return true;
             }
-            catch (ArgumentException)
+            catch (Exception e) when (e is ArgumentException || e is FormatException)
             {
                 pattern = null;
                 return false;

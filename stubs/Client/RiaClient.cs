@@ -51,7 +51,6 @@ namespace System.ServiceModel.DomainServices.Client
 
     public enum EntityOperationType
     {
-        None,
         Insert,
         Update,
         Delete,
