@@ -63,6 +63,7 @@ PrintCalendar(Calendar((EditableScheduleViewApptsGrid)application.ActiveScreens.
 // the other deleted, saved; then a new grid screen shows what is stored.
 application.Details.Commands.ShowEditableScheduleViewApptsGrid1.ExecutableObject.Execute();
 var grid = (EditableScheduleViewApptsGrid1)application.ActiveScreens.Last();
+Console.WriteLine("Opened the grid screen through its navigation command");
 PrintGrid(grid);
 var first = grid.ScheduleViewAppts.AddNew();
 first.Subject = "Dentist";
