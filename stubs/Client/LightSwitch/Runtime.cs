@@ -67,15 +67,17 @@ namespace Microsoft.LightSwitch.Model
     internal sealed class ApplicationModel : IApplicationDefinition, IModuleDefinition
     {
         private readonly List<XElement> elements;
+        private readonly XElement module;
 
         internal ApplicationModel(IEnumerable<Stream> fragments)
         {
             elements = fragments.SelectMany(f => XDocument.Load(f).Root.Elements()).ToList();
+            module = elements.Single(e => e.Name == "Module");
         }
 
-        internal string Name => (string)elements.Single(e => e.Name == "Module").Attribute("Name");
+        internal string Name => (string)module.Attribute("Name");
 
-        internal string StartScreen => (string)elements.Single(e => e.Name == "Module").Attribute("StartScreen");
+        internal string StartScreen => (string)module.Attribute("StartScreen");
 
         /// <summary>A screen by its full name, Module:Screen.</summary>
         internal XElement FindScreen(string screenName)
