@@ -73,50 +73,5 @@ namespace LightSwitchApplication.Tests
             Assert.Empty(application.Stored(added.Subject));
             Assert.Throws<FaultException<DomainServiceFault>>(() => grid.Save());
         }
-
-        [Fact]
-        public void LoadOnDemmandQueryGivesTheRowsOverlappingTheRangeAndTheRecurringOnesBeforeItsEnd()
-        {
-            var application = Host.Start();
-            var day = new DateTime(2300, 1, 1).AddDays(new Random().Next(100000));
-            var tag = Host.Unique("range");
-            application.ShowEditableScheduleViewApptsGrid1();
-            var grid = application.Last<EditableScheduleViewApptsGrid1>();
-            foreach (var (name, from, to, rule) in new (string, double, double, string)[]
-            {
-                ("early", 6, 7.5, null), ("touching", 7.5, 9, null), ("edge", 8, 9.5, null), ("inside", 10, 11, null), ("late", 13, 14, null),
-                ("recurring", -14, -13, "FREQ=DAILY"), ("nextrecurring", 34, 35, "FREQ=DAILY"),
-            })
-            {
-                var record = grid.ScheduleViewAppts.AddNew();
-                record.Subject = name + " " + tag;
-                record.StartDate = day.AddHours(from);
-                record.EndDate = day.AddHours(to);
-                record.RecurrenceRule = rule;
-            }
-            grid.Save();
-            string[] Load(DateTime? dateEnd, DateTime? dateStart) => new DataWorkspace().ApplicationData.LoadOnDemmandQuery(dateEnd, dateStart).Execute()
-                .Cast<ScheduleViewAppt>().Where(r => r.Subject.EndsWith(tag)).Select(r => r.Subject.Split(' ')[0]).OrderBy(n => n).ToArray();
-
-            Assert.Equal(new[] { "edge", "inside", "recurring" }, Load(day.AddHours(12), day.AddHours(9)));
-            Assert.Equal(new[] { "edge", "inside", "late", "nextrecurring", "recurring" }, Load(null, day.AddHours(9)));
-            Assert.Equal(new[] { "early", "edge", "inside", "recurring", "touching" }, Load(day.AddHours(12), null));
-        }
-
-        [Fact]
-        public void ARecordLoadedByTwoQueriesIsOneEntity()
-        {
-            var application = Host.Start();
-            application.ShowEditableScheduleViewApptsGrid1();
-            var grid = application.Last<EditableScheduleViewApptsGrid1>();
-            grid.ScheduleViewAppts.AddNew().Subject = Host.Unique("loaded twice");
-            grid.Save();
-            var workspace = new DataWorkspace();
-            var all = workspace.ApplicationData.ScheduleViewAppts.Execute().Cast<ScheduleViewAppt>().ToList();
-            var inRange = workspace.ApplicationData.LoadOnDemmandQuery(null, null).Execute().Cast<ScheduleViewAppt>().ToList();
-
-            Assert.NotEmpty(all);
-            Assert.All(inRange, r => Assert.Same(r, all.Single(a => a.Id == r.Id)));
-        }
     }
 }

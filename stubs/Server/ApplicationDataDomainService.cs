@@ -14,6 +14,7 @@ namespace LightSwitchApplication.Implementation
     public class ApplicationDataDomainService : ApplicationData.IApplicationDataContract
     {
         private static readonly List<ScheduleViewAppt> Table = new List<ScheduleViewAppt>();
+        private static int lastId;
 
         public IAsyncResult BeginScheduleViewAppts_Single(string frameworkOperators, int? Id, AsyncCallback callback, object asyncState)
         {
@@ -60,7 +61,7 @@ namespace LightSwitchApplication.Implementation
         }
 
         /// <summary>
-        /// Inserts (with the next Id), updates and deletes by Id, all or nothing: a change to an Id
+        /// Inserts (with the next Id never given before), updates and deletes by Id, all or nothing: a change to an Id
         /// that is not stored is a fault. Gives back the stored rows.
         /// </summary>
         public IAsyncResult BeginSubmitChanges(IEnumerable<ChangeSetEntry> changeSet, AsyncCallback callback, object asyncState)
@@ -83,7 +84,7 @@ namespace LightSwitchApplication.Implementation
                         switch (entry.Operation)
                         {
                             case EntityOperationType.Insert:
-                                row.Id = Table.Select(r => r.Id).DefaultIfEmpty().Max() + 1;
+                                row.Id = ++lastId;
                                 Table.Add(row);
                                 break;
                             case EntityOperationType.Update:
