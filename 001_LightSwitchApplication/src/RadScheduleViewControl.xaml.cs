@@ -130,8 +130,8 @@ namespace LightSwitchApplication
             appt.Start = (DateTime)sva.StartDate;
             appt.End = (DateTime)sva.EndDate;
             appt.Body = sva.Description;
-            // The stored flags may be null. The all-day flag maps null to false, while the done
-            // flag is cast directly and throws on null.
+            // The all-day flag may be null and maps null to false. The done flag is a bool in the
+            // entity and is never null: a record that never set it holds false.
             appt.IsAllDayEvent = Convert.ToBoolean(sva.IsAllDay);
             appt.Location = sva.Location;
             appt.Url = sva.URL;
