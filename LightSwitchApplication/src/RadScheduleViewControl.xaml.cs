@@ -55,12 +55,10 @@ namespace LightSwitchApplication
         public void GetLSAppointments(List<ScheduleViewAppt> svAppts)
         {
             _CoreAppointments = new List<Task>();
-            Task localappt;
             foreach (var appt in svAppts)
             {
-                localappt = MakeAppointment(appt);
-                _CoreAppointments.Add(localappt);
-            };
+                _CoreAppointments.Add(MakeAppointment(appt));
+            }
             // The appointments are built on the calling thread, but the calendar source is set on
             // the UI dispatcher.
             this.Dispatcher.BeginInvoke(delegate
@@ -71,8 +69,8 @@ namespace LightSwitchApplication
 
         private void xScheduleView_AppointmentCreated(object sender, AppointmentCreatedEventArgs e)
         {
-            var screenObj = (IContentItem)this.DataContext;
-            IScreenObject currentScreen = screenObj.Screen;
+            var contentItem = (IContentItem)this.DataContext;
+            IScreenObject currentScreen = contentItem.Screen;
             // The stored records are changed on the screen's own dispatcher, not the UI thread
             // that raises the calendar event.
             currentScreen.Details.Dispatcher.BeginInvoke(delegate
@@ -80,15 +78,14 @@ namespace LightSwitchApplication
                 // A created appointment adds a new stored record, which takes its unique id so
                 // later edits and deletes can find it.
                 ScheduleViewAppt ssva = (currentScreen as EditableScheduleViewApptsGrid).ScheduleViewAppts.AddNew();
-                Task createdappt = e.CreatedAppointment as Task;
-                UpdateAppointment(ssva, createdappt);
+                UpdateAppointment(ssva, e.CreatedAppointment as Task);
             });
         }
 
         private void xScheduleView_AppointmentDeleted(object sender, AppointmentDeletedEventArgs e)
         {
-            var screenObj = (IContentItem)this.DataContext;
-            IScreenObject currentScreen = screenObj.Screen;
+            var contentItem = (IContentItem)this.DataContext;
+            IScreenObject currentScreen = contentItem.Screen;
             currentScreen.Details.Dispatcher.BeginInvoke(delegate
             {
                 Appointment appt = e.Appointment as Appointment;
@@ -107,8 +104,8 @@ namespace LightSwitchApplication
 
         private void xScheduleView_AppointmentEdited(object sender, AppointmentEditedEventArgs e)
         {
-            var screenObj = (IContentItem)this.DataContext;
-            IScreenObject currentScreen = screenObj.Screen;
+            var contentItem = (IContentItem)this.DataContext;
+            IScreenObject currentScreen = contentItem.Screen;
             currentScreen.Details.Dispatcher.BeginInvoke(delegate
             {
                 ScheduleViewAppt ssva =
@@ -127,15 +124,15 @@ namespace LightSwitchApplication
             Task appt = new Task();
             appt.Subject = sva.Subject;
             appt.UniqueId = sva.ApptGuid;
-            appt.Start = (DateTime)sva.StartDate;
-            appt.End = (DateTime)sva.EndDate;
+            appt.Start = sva.StartDate;
+            appt.End = sva.EndDate;
             appt.Body = sva.Description;
             // The all-day flag may be null and maps null to false. The done flag is a bool in the
             // entity and is never null: a record that never set it holds false.
             appt.IsAllDayEvent = Convert.ToBoolean(sva.IsAllDay);
             appt.Location = sva.Location;
             appt.Url = sva.URL;
-            appt.IsDone = (Boolean)sva.IsDone;
+            appt.IsDone = sva.IsDone;
             if (sva.Category != null)
             {
                 // A category name with no match in the calendar's categories leaves the
